@@ -54,4 +54,10 @@ namespace WelraVan
         [return: MarshalAs(UnmanagedType.BStr)]
         string xnMD5([In, Out, MarshalAs(UnmanagedType.BStr)] ref string sValue);
     }
+
+    public enum xn_eSystemMetrics
+    {
+        SM_CXSCREEN = 0,
+        SM_CYSCREEN = 1
+    }
 }
